@@ -1,0 +1,21 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class CS_ShowBestName1 : MonoBehaviour
+{
+    private Text userBest;
+    private int pCondition;
+    void Start()
+    {
+        userBest = GetComponent<Text>();
+        // A missing key returns an empty string.
+        globalCS.gName1 = PlayerPrefs.GetString("HFP_Name1");
+        pCondition = 0;
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        userBest.text = globalCS.gName1 ?? "";
+    }
+}
