@@ -30,4 +30,16 @@ public class CS_ClueActvationScript : MonoBehaviour
             images.color = originalColor;
         }
     }
+
+    // A clue costs 10 points and shows the -10; one at a time, five a game, only while playing.
+    public void ClueButton()
+    {
+        if (CS_StartHM.gHangmanState == 0 && CS_StartHM.gPlayerScoreHM > 9 && CS_StartHM.gClueUsed < 5 && CS_StartHM.isClueActive == false)
+        {
+            CS_StartHM.gPlayerScoreHM -= 10;
+            CS_StartHM.gClueUsed++;
+            CS_StartHM.isClueActive = true;
+            CS_StartHM.showMinus10 = true;
+        }
+    }
 }

@@ -28,4 +28,10 @@ public class CS_HMnextButton : MonoBehaviour
         if (CS_StartHM.gHangmanState == -4) { animator.Play("HMnextNormal"); }
 
     }
+
+    // Lays the next word once the manager has reset for it (state 50).
+    public void NextButton()
+    {
+        if (CS_StartHM.gHangmanState == 50) { CS_StartHM.gHangmanState = -4; }
+    }
 }

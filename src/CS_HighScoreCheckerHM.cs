@@ -15,8 +15,8 @@ public class CS_HighScoreCheckerHM : MonoBehaviour
 
     public void SubmitButton()
     {        
-        // A null user name is replaced with a default so the table always gets a name.
-        if(CS_GetUserName.userID == null) { tempname = "Bubbaloo"; } else { tempname = CS_GetUserName.userID; }
+        // An empty user name is replaced with a default so the table always gets a name.
+        if(string.IsNullOrEmpty(CS_GetUserName.userID)) { tempname = "Bubbaloo"; } else { tempname = CS_GetUserName.userID; }
 
         // The saved values are reloaded first so the table is ranked against what is stored.
         RetriveData();

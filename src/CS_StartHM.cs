@@ -102,7 +102,7 @@ public class CS_StartHM : MonoBehaviour
         hmMaxSec = 120f;
         hmCurrentSec = 120f;
         // GetInt returns 0 when the key has never been saved, so a first run shows "000".
-        globalCS.gHighScoreHM = PlayerPrefs.GetInt("HFP_BestScore1HM");
+        globalCS.gHighScoreHM = PlayerPrefs.GetInt("DORVITEC_BestScore1HM");
         gPlayerScoreHM = 0;
         gTotalWordGuess = 0;
         gSequence = 0;
@@ -150,6 +150,11 @@ public class CS_StartHM : MonoBehaviour
         
     }
 
+    // The start panel's button: only the idle state -6 begins setup.
+    public void StartButton()
+    {
+        if (gHangmanState == -6) { gHangmanState = -5; globalCS.PanelState = 0; }
+    }
 
 
 

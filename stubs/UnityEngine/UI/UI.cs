@@ -4,7 +4,9 @@ namespace UnityEngine.UI
 {
     public class Text : MonoBehaviour
     {
-        public string text = "";
+        [SerializeField] string m_Text = "";
+        /// <summary>As in Unity, null is kept as "".</summary>
+        public string text { get => m_Text; set => m_Text = value ?? ""; }
         public Color color = Color.white;
     }
 
