@@ -16,8 +16,8 @@ public class CS_BestTimeChecker : MonoBehaviour
     /// </summary>
     public void SubmitButton()
     {
-        // A null userID records the run under a fixed fallback name.
-        if (CS_GetUserName.userID == null)
+        // An empty name is stored as "Bubbaloo".
+        if (string.IsNullOrEmpty(CS_GetUserName.userID))
         {
             tempname = "Bubbaloo";
         }
