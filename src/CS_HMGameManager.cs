@@ -40,7 +40,7 @@ public class CS_HMGameManager : MonoBehaviour
             // The z coordinate takes transform.position.x, as in every spawn in this class.
             Instantiate(wordEFX, new Vector3(weSP.transform.position.x, weSP.transform.position.y, transform.position.x), transform.rotation); // spawn kazoom
             spawnPoints();
-            pCondition = 1;
+            pCondition = 3; // waits for delayForSec
         }
 
         // Reached from delayForSec after 2.5 seconds. It resets the per-word counters, sets state

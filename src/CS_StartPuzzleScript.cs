@@ -50,7 +50,6 @@ public class CS_StartPuzzleScript : MonoBehaviour
         gPuzzleState = -1;
         gPuzzleMode = 0;
         globalCS.PanelState = 0;
-        globalCS.gPause = 0;
 
         FillClocks();
         isPuzzleHintActive = false;

@@ -4,6 +4,9 @@ using Xunit;
 
 public class PuzzleSceneTests
 {
+    // A pause left by another scene's test would hold every drag.
+    public PuzzleSceneTests() => globalCS.gPause = 0;
+
     static string Place(int n) => FormattableString.Invariant($"{-3.5f + (n - 1) % 8} {2.5f - (n - 1) / 8}");
 
     /// <summary>The puzzle scene with a round of that mode started and in play.</summary>
