@@ -47,4 +47,9 @@ public class CS_PanelScript : MonoBehaviour
             pCondition = 0;
         }
     }
+
+    public void ShowPanel(int id)
+    {
+        globalCS.PanelState = id;
+    }
 }

@@ -48,6 +48,12 @@ public class CS_StartLevel1 : MonoBehaviour
         globalCS.PanelState = 10;
     }
 
+    public void StartButton()
+    {
+        globalCS.gGameState = 1;
+        globalCS.PanelState = 0;
+    }
+
     void Update()
     {
 

@@ -43,4 +43,9 @@ public class CS_ToggleUISprite : MonoBehaviour
         }
 
     }
+
+    public void PauseButton()
+    {
+        globalCS.gPause = 1 - globalCS.gPause;
+    }
 }
