@@ -15,7 +15,19 @@ public class LevelScene : Scene
     protected override void Build()
     {
         Add<CS_StartLevel1>(Obj("level start", 0, 0));
-        GameObject fx = Prefab("effect");
+        // The effects: particles that go (or only switch off) once done, a holder that goes once
+        // empty, one whose child systems restart a frame after it appears, a spinning message.
+        GameObject fx = Effect(Prefab("effect"));
+        GameObject dust = Effect(Prefab("landing dust"), true);
+        GameObject stars = Prefab("hurt stars");
+        Add<CFX_AutodestructWhenNoChildren>(stars);
+        Effect(Obj("stars", 0, 0, stars));
+        GameObject sparkle = Effect(Prefab("sparkle"));
+        Add<ParticleSystem>(Obj("sparks", 0, 0.2f, sparkle));
+        Add<ParticleSystem>(Obj("glow", 0, -0.2f, sparkle));
+        Add<CFX_ShurikenThreadFix>(sparkle);
+        GameObject message = Prefab("key message");
+        Add<CFX2_AutoRotate>(message);
 
         Ground("ground", 0, -0.5f, 60, 1);
         Ground("wall", 4, 1, 0.5f, 2);
@@ -48,7 +60,7 @@ public class LevelScene : Scene
         // jumpForce 320 acts over one 0.02 s step: 6.4 units/s up, a jump about 2 units high.
         Add<CS_PlayerScript>(hero, ("walkSpeed", 5f), ("jumpForce", 320f),
             ("tomato", tomato), ("tomatoSP", Obj("tomatoSP", 0.8f, 0.7f, hero).transform),
-            ("landedEffect", fx), ("landedSP", Obj("landedSP", 0, 0, hero).transform), ("DeadDudeFX", fx),
+            ("landedEffect", dust), ("landedSP", Obj("landedSP", 0, 0, hero).transform), ("DeadDudeFX", fx),
             ("castPos", Obj("castPos", 0, 0.05f, hero).transform), ("baseCastDist", 0.1f),
             ("castPos2", Obj("castPos2", 0, 0.2f, hero).transform),
             ("laddercastPos", Obj("laddercastPos", 0, 0.05f, hero).transform), ("LadderbaseCastDist", 0.5f));
@@ -97,7 +109,7 @@ public class LevelScene : Scene
         Box(sheep, 0.6f, 0.6f, true);
         Add<Animator>(sheep);
         Sounds(sheep, 5);
-        Add<CS_SheepScript>(sheep, ("effect", fx), ("bonus", fx),
+        Add<CS_SheepScript>(sheep, ("effect", sparkle), ("bonus", fx),
             ("castPos", Obj("castPos", 0.5f, 0, sheep).transform), ("baseCastDist", 1f),
             ("castPos2", Obj("castPos2", -0.5f, 0, sheep).transform), ("baseCastDist2", 1f));
         for (int i = 0; i < 10; i++) Place(sheep, "sheep", 14 + i, 0.5f);
@@ -106,7 +118,8 @@ public class LevelScene : Scene
         Box(key, 0.6f, 0.6f, true);
         Add<Animator>(key);
         Sounds(key, 1);
-        Add<CS_GoldenKeyScript>(key, ("gotKeyEFX", fx), ("gotKeyMSG", fx));
+        Add<CS_GoldenKeyScript>(key, ("gotKeyEFX", fx), ("gotKeyMSG", message));
+        Add<CS_TagetIndicator>(Obj("key indicator", 0, 1.5f, hero), ("Target", key.transform));
 
         GameObject ladder = Obj("ladder", -6, 1.75f);
         ladder.layer = LayerMask.NameToLayer("Ladder");
@@ -122,7 +135,13 @@ public class LevelScene : Scene
         GameObject fish = Obj("fish", -17.5f, 0.5f);
         Box(fish, 0.8f, 0.8f, true);
         Sounds(fish, 2);
-        Add<CS_JumpingFish>(fish, ("effect", fx), ("sp", fish.transform));
+        Add<CS_JumpingFish>(fish, ("effect", stars), ("sp", fish.transform));
+        // The fish's water makes the splash of its jump (`press createSplash`).
+        GameObject water = Obj("water", -17.5f, -0.5f);
+        water.tag = "Water";
+        Sounds(water, 1);
+        Add<CS_SplashMaker>(water, ("splashEFX", Effect(Prefab("splash"))), ("sp", water.transform));
+        Add<CFX_InspectorHelp>(water, ("Locked", true), ("Title", "Splash"), ("HelpText", "Made by createSplash."), ("MsgType", 1));
 
         GameObject saw = Obj("saw", -19.5f, 0.5f);
         Box(saw, 0.8f, 0.8f);
@@ -140,6 +159,9 @@ public class LevelScene : Scene
         GameObject pendulum = Obj("pendulum", -24, 4);
         Add<Rigidbody2D>(pendulum, ("gravityScale", 0f), ("isKinematic", true));
         Add<CS_Pendulum>(pendulum, ("leftPushRange", -0.5f), ("rightPushRange", 0.5f), ("velocityThreshold", 60f));
+
+        GameObject bullet = Obj("bullet", -30, 20);
+        Add<CS_MoveBullet>(bullet, ("rb", Add<Rigidbody2D>(bullet, ("gravityScale", 0f))));
 
         GameObject spikes = Obj("spikes", -29, 0.25f);
         Box(spikes, 1, 0.5f, true);
@@ -205,6 +227,9 @@ public class LevelScene : Scene
         yield return $"health {CS_StartLevel1.gPlayerCurrentHealth}, tomatoes {CS_StartLevel1.gTomatoCount}, " +
             $"score {CS_StartLevel1.gPlayerScore}, sheep {CS_StartLevel1.gSheep}, keys {CS_StartLevel1.gKey}";
         yield return $"gGameState {globalCS.gGameState}, gPause {globalCS.gPause}";
+        yield return "effects: " + string.Join(", ", all.Where(go => go.GetComponent<ParticleSystem>() != null && go.transform.parent == null)
+            .Select(go => go.activeSelf ? go.name : go.name + " (off)"));
+        yield return $"bullet at {Engine.Find("bullet").transform.position.x:0.00}, key indicator at {Engine.Find("key indicator")?.transform.eulerAngles.z:0} degrees";
         yield return $"mummies {Count<CS_MummyScript>()}, crawlers {Count<CS_MouseScript>()}, " +
             $"tomatoes {Count<CS_TomatoLeft>() + Count<CS_TomatoPoppin>()}";
     }
@@ -212,6 +237,14 @@ public class LevelScene : Scene
     /// <summary>A copy of the prefab in the scene, as placed in the editor.</summary>
     static void Place(GameObject prefab, string name, float x, float y) =>
         UnityEngine.Object.Instantiate(prefab, new Vector3(x, y, 0), Quaternion.identity).name = name;
+
+    /// <summary>A particle effect that goes, or only switches off, once its particles are done.</summary>
+    static GameObject Effect(GameObject go, bool onlyDeactivate = false)
+    {
+        Add<ParticleSystem>(go);
+        Add<CFX_AutoDestructShuriken>(go, ("OnlyDeactivate", onlyDeactivate));
+        return go;
+    }
 
     static GameObject Fireball(string name, float throwAngle, GameObject fx)
     {

@@ -7,7 +7,7 @@ public class LevelSceneTests
 {
     /// <summary>The level as a new run of the program loads it: the game sets these shared
     /// statics and never clears them.</summary>
-    static Scene Load()
+    internal static Scene Load()
     {
         globalCS.gGameState = 0;
         globalCS.gPause = 0;
