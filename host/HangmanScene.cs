@@ -77,28 +77,18 @@ public class HangmanScene : Scene
         GameObject words = Obj("WordCountBar", -6, 4);
         bars.Add(Add<Image>(words));
         Add<CS_UIWordCountScript>(words, ("content", words.GetComponent<Image>()));
-        Label<CS_DisplayPlayerScoreHM>("PlayerScore", null);
-        Label<CS_DisplayHighScoreHM>("HiScore", null);
+        Label<CS_DisplayPlayerScoreHM>("PlayerScore");
+        Label<CS_DisplayHighScoreHM>("HiScore");
 
-        GameObject startPanel = Obj("StartPanel", 0, 0);
-        Add<Animator>(startPanel);
-        Sounds(startPanel, 2);
-        Add<CS_PanelScript>(startPanel, ("Panelid", 20));
-
-        GameObject namePanel = Obj("NamePanel", 0, 0);
-        Add<Animator>(namePanel);
-        Sounds(namePanel, 2);
-        Add<CS_PanelScript>(namePanel, ("Panelid", 24));
+        Panel<CS_PanelScript>("StartPanel", 2, ("Panelid", 20));
+        GameObject namePanel = Panel<CS_PanelScript>("NamePanel", 2, ("Panelid", 24));
         Label<CS_ShowInputScoreHM>("InputScore", namePanel);
         GameObject field = Obj("NameField", 0, 0, namePanel);
         nameField = Add<Text>(field);
         Add<CS_GetUserName>(field, ("Username_field", nameField));
         Add<CS_HighScoreCheckerHM>(Obj("SubmitButton", 0, -1, namePanel));
 
-        GameObject overPanel = Obj("GameOverPanel", 0, 0);
-        Add<Animator>(overPanel);
-        Sounds(overPanel, 3);
-        Add<CS_GameOverPanel>(overPanel, ("panelID", 23));
+        GameObject overPanel = Panel<CS_GameOverPanel>("GameOverPanel", 3, ("panelID", 23));
         Label<CS_TopScoreValueHM>("TopScore", overPanel);
         Label<CS_YourScoreValueHM>("YourScore", overPanel);
         Label<CS_TotalWordGuessValue>("WordsGuessed", overPanel);
@@ -108,13 +98,6 @@ public class HangmanScene : Scene
         Label<CS_ShowBestName2HM>("Name2", overPanel);
         Label<CS_ShowBestScore3HM>("Best3", overPanel);
         Label<CS_ShowBestName3HM>("Name3", overPanel);
-    }
-
-    static void Label<T>(string name, GameObject parent) where T : Component, new()
-    {
-        GameObject go = Obj(name, 0, 0, parent);
-        Add<Text>(go);
-        Add<T>(go);
     }
 
     /// <summary>The word as the player sees it (lit letters, _ for hidden ones), the clue while

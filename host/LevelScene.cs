@@ -238,14 +238,6 @@ public class LevelScene : Scene
     static void Place(GameObject prefab, string name, float x, float y) =>
         UnityEngine.Object.Instantiate(prefab, new Vector3(x, y, 0), Quaternion.identity).name = name;
 
-    /// <summary>A particle effect that goes, or only switches off, once its particles are done.</summary>
-    static GameObject Effect(GameObject go, bool onlyDeactivate = false)
-    {
-        Add<ParticleSystem>(go);
-        Add<CFX_AutoDestructShuriken>(go, ("OnlyDeactivate", onlyDeactivate));
-        return go;
-    }
-
     static GameObject Fireball(string name, float throwAngle, GameObject fx)
     {
         GameObject go = Prefab(name);
@@ -275,18 +267,4 @@ public class LevelScene : Scene
         return image;
     }
 
-    static void Panel<T>(string name, int sounds, params (string, object)[] fields) where T : Component, new()
-    {
-        GameObject go = Obj(name, 0, 0);
-        Add<Animator>(go);
-        Sounds(go, sounds);
-        Add<T>(go, fields);
-    }
-
-    static void Label<T>(string name) where T : Component, new()
-    {
-        GameObject go = Obj(name, 0, 0);
-        Add<Text>(go);
-        Add<T>(go);
-    }
 }

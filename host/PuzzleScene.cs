@@ -16,9 +16,7 @@ public class PuzzleScene : Scene
         // First, so its Start (state -1, the clocks, the best times) runs before the others'.
         Add<CS_StartPuzzleScript>(Obj("PuzzleStart", 0, 0), ("timeAllowed", 60f));
 
-        GameObject magic = Prefab("MagicEffect");
-        Add<ParticleSystem>(magic);
-        Add<CFX_AutoDestructShuriken>(magic);
+        GameObject magic = Effect(Prefab("MagicEffect"));
         GameObject effectPoint = Obj("EffectPoint", 0, 3.5f);
         GameObject manager = Obj("PuzzleManager", 0, 0);
         Sounds(manager, 3);
@@ -51,9 +49,7 @@ public class PuzzleScene : Scene
         Add<CS_MovingCircle>(circle, ("pos1", Obj("CircleLeft", -7, 3.5f).transform), ("pos2", circleRight),
             ("startPos", circleRight), ("speed", 0.05f));
 
-        GameObject puff = Prefab("Puff");
-        Add<ParticleSystem>(puff);
-        Add<CFX_AutoDestructShuriken>(puff);
+        GameObject puff = Effect(Prefab("Puff"));
         GameObject hint = Prefab("HintCard");
         Sounds(hint, 2);
         Add<CS_HintHolder>(hint, ("puffEFX", puff));
@@ -74,20 +70,10 @@ public class PuzzleScene : Scene
         bars.Add(Add<Image>(bar));
         Add<CS_Mode2TimeScript>(bar, ("content", bars[0]));
 
-        GameObject mode1 = Obj("QuickDrawPanel", 0, 0);
-        Add<Animator>(mode1);
-        Add<CS_PanelMode1>(mode1);
-        GameObject mode2 = Obj("TimeBlitzPanel", 0, 0);
-        Add<Animator>(mode2);
-        Add<CS_PanelMode2>(mode2);
+        Panel<CS_PanelMode1>("QuickDrawPanel", 0);
+        Panel<CS_PanelMode2>("TimeBlitzPanel", 0);
         string[] panels = { "FreePlayPanel", "ResultPanel", "NamePanel", "BestTimesPanel" };
-        for (int i = 0; i < panels.Length; i++)
-        {
-            GameObject panel = Obj(panels[i], 0, 0);
-            Add<Animator>(panel);
-            Sounds(panel, 2);
-            Add<CS_PanelScript>(panel, ("Panelid", 33 + i));
-        }
+        for (int i = 0; i < panels.Length; i++) Panel<CS_PanelScript>(panels[i], 2, ("Panelid", 33 + i));
 
         GameObject name = Obj("NameField", 0, 0);
         nameField = Add<Text>(name);
@@ -97,13 +83,6 @@ public class PuzzleScene : Scene
         GameObject pause = Obj("PauseButton", 0, 0);
         Add<Image>(pause);
         Add<CS_ToggleUISprite>(pause, ("Pause", new Sprite { name = "Pause" }), ("Resume", new Sprite { name = "Resume" }));
-    }
-
-    static void Label<T>(string name) where T : Component, new()
-    {
-        GameObject go = Obj(name, 0, 0);
-        Add<Text>(go);
-        Add<T>(go);
     }
 
     protected override IEnumerable<string> View()
