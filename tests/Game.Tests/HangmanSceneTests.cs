@@ -85,6 +85,11 @@ public class HangmanSceneTests
         Assert.Equal(1, CS_StartHM.gTotalWordGuess);
         Assert.Contains("WordCountBar fill 0.05", s.Show());
 
+        // The word and its hanging piece stay until the 2.5 s delay; Next waits for it.
+        s.Do("press NextButton");
+        Assert.Equal(1, CS_StartHM.gHangmanState);
+        Assert.Equal(1, Count<CS_ResetDeadMan>());
+
         s.Do("wait 3");
         Assert.Equal(50, CS_StartHM.gHangmanState);
         Assert.Equal(0, Count<CS_LetScript>() + Count<CS_LetBlank>() + Count<CS_ResetDeadMan>());
