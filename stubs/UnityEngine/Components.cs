@@ -75,8 +75,6 @@ namespace UnityEngine
             if (playOnAwake) Play(false);
         }
 
-        public void Play() => Play(true);
-
         public void Play(bool withChildren)
         {
             playCount++;

@@ -13,8 +13,7 @@ namespace UnityEngine
         FreezePositionX = 1,
         FreezePositionY = 2,
         FreezeRotation = 4,
-        FreezePosition = 3,
-        FreezeAll = 7
+        FreezePosition = 3
     }
 
     public class Rigidbody2D : Component
@@ -73,7 +72,6 @@ namespace UnityEngine
     {
         public Collider2D collider { get; }
         public GameObject gameObject => collider.gameObject;
-        public Transform transform => collider.transform;
 
         public Collision2D(Collider2D other) { collider = other; }
     }
@@ -81,8 +79,6 @@ namespace UnityEngine
     public struct RaycastHit2D
     {
         public Collider2D collider;
-        public Vector2 point;
-        public float distance;
 
         public static implicit operator bool(RaycastHit2D hit) => hit.collider != null;
     }
@@ -132,13 +128,11 @@ namespace UnityEngine
                 if (Clip(start, end, min, max, out float t) && t < bestT)
                 {
                     bestT = t;
-                    best = new RaycastHit2D { collider = c, point = start + (end - start) * t, distance = (end - start).Length() * t };
+                    best = new RaycastHit2D { collider = c };
                 }
             }
             return best;
         }
-
-        static float Length(this Vector2 v) => MathF.Sqrt(v.x * v.x + v.y * v.y);
 
         /// <summary>Slab test: where along the segment (0..1) it first enters the box.</summary>
         static bool Clip(Vector2 a, Vector2 b, Vector2 min, Vector2 max, out float enter)

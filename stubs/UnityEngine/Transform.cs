@@ -57,8 +57,6 @@ namespace UnityEngine
             }
         }
 
-        public Transform GetChild(int index) => children[index];
-
         public void Rotate(Vector3 eulers) => localRot = localRot * Quaternion.Euler(eulers);
 
         public Vector3 TransformPoint(Vector3 p) => position + rotation * Vector3.Scale(lossyScale, p);
