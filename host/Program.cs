@@ -11,6 +11,7 @@ public static class Program
     {
         string name = args.Length > 0 ? args[0] : "level";
         int seed = args.Length > 1 ? int.Parse(args[1]) : Environment.TickCount;
+        PlayerPrefs.UseFile("PlayerPrefs.txt");
         Scene scene = Scene.Load(name, seed);
         if (scene == null)
         {

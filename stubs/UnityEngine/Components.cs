@@ -3,6 +3,7 @@
 // PlayerPrefs. Not Unity: each keeps its state for the host program to read; nothing is drawn
 // or heard.
 using System.Collections.Generic;
+using System.IO;
 
 namespace UnityEngine
 {
@@ -141,16 +142,39 @@ namespace UnityEngine
         public static void DrawLine(Vector3 from, Vector3 to) { }
     }
 
-    /// <summary>Kept in memory for the run of the program.</summary>
+    /// <summary>Kept in memory; once the host names a file, also kept there, one
+    /// "key TAB int|string TAB value" a line, read at the start and written on each change.</summary>
     public static class PlayerPrefs
     {
         static readonly Dictionary<string, object> values = new Dictionary<string, object>();
+        static string file;
 
         public static int GetInt(string key) => values.TryGetValue(key, out object v) && v is int i ? i : 0;
         public static string GetString(string key) => values.TryGetValue(key, out object v) && v is string s ? s : "";
-        public static void SetInt(string key, int value) => values[key] = value;
-        public static void SetString(string key, string value) => values[key] = value;
+        public static void SetInt(string key, int value) { values[key] = value; Save(); }
+        public static void SetString(string key, string value) { values[key] = value; Save(); }
         public static bool HasKey(string key) => values.ContainsKey(key);
-        public static void DeleteAll() => values.Clear();
+        public static void DeleteAll() { values.Clear(); Save(); }
+
+        /// <summary>Host: loads the values from the file, if there, and keeps them there from now on.</summary>
+        public static void UseFile(string path)
+        {
+            file = path;
+            if (!File.Exists(path)) return;
+            foreach (string line in File.ReadAllLines(path))
+            {
+                string[] part = line.Split('\t', 3);
+                if (part.Length == 3) values[part[0]] = part[1] == "int" ? int.Parse(part[2]) : part[2];
+            }
+        }
+
+        static void Save()
+        {
+            if (file == null) return;
+            List<string> lines = new List<string>();
+            foreach (KeyValuePair<string, object> kv in values)
+                lines.Add(kv.Key + "\t" + (kv.Value is int ? "int" : "string") + "\t" + kv.Value);
+            File.WriteAllLines(file, lines);
+        }
     }
 }
