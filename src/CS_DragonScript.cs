@@ -72,10 +72,9 @@ public class CS_DragonScript : MonoBehaviour
         // is detected.
         if (Physics2D.Linecast(castPos.position, targetPos, 1 << LayerMask.NameToLayer("Player")))
         {
+            // Only the step on which the player comes below queues a fireball.
+            if (!isPlayerDetected) { Invoke("shootFireBall", 0.2f); }
             isPlayerDetected = true;
-            // Queued on every physics step while the player stays below, so several fireballs can
-            // be pending at once.
-            Invoke("shootFireBall", 0.2f);
            
         }
         else

@@ -82,9 +82,8 @@ public class CS_HMGameManager : MonoBehaviour
             CS_StartHM.gHangmanState = 100; pCondition = 100; 
         } // death
 
-        // This runs on every frame while the timer reads 8, so the laugh may start again several
-        // times.
-        if (CS_StartHM.hmCurrentSec == 8 && pCondition == 0) // time is almost out
+        // The timer reads 8 for a whole second; the laugh starts once in it.
+        if (CS_StartHM.hmCurrentSec == 8 && pCondition == 0 && !laughtSND.isPlaying) // time is almost out
         {
             laughtSND.Play(); // LAUGH
         }

@@ -41,7 +41,7 @@ public class CS_MovingCircle : MonoBehaviour {
             nextPos = pos1.position;
         }
         speedVariant = Random.Range(1f, 5f);
-        transform.position = Vector3.MoveTowards(transform.position, nextPos, speed + speedVariant * Time.deltaTime);
+        transform.position = Vector3.MoveTowards(transform.position, nextPos, (speed + speedVariant) * Time.deltaTime);
 
 	}
 

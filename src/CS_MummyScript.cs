@@ -95,10 +95,12 @@ public class CS_MummyScript : MonoBehaviour
         if (isAttacking)
         {
             ChangeAnimationState(ZOMBIE_ATTACKING);
-            // This drains one health point per frame for as long as isAttacking stays true, on top
-            // of the two taken on contact, so damage depends on frame rate.
-            CS_StartLevel1.gPlayerCurrentHealth -= 1;
-            Invoke("AttackingComplete", 1.5f);
+            // One more health point per attack, on top of the two taken on contact.
+            if (!IsInvoking("AttackingComplete"))
+            {
+                CS_StartLevel1.gPlayerCurrentHealth -= 1;
+                Invoke("AttackingComplete", 1.5f);
+            }
             return;
         }
         

@@ -71,7 +71,7 @@ public class CS_NewPuzzleMover : MonoBehaviour {
     {
         // Any click clears the hint, even outside play or during pause.
         CS_StartPuzzleScript.isPuzzleHintActive = false;
-        if (CS_StartPuzzleScript.gPuzzleState == 0 && globalCS.gPause == 0)
+        if (CS_StartPuzzleScript.gPuzzleState == 0 && globalCS.gPause == 0 && isLocked == 0)
         {
             audioTap.Play();
             // Kept upright with rotation frozen while dragged; the top sorting order draws it

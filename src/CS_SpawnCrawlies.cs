@@ -60,7 +60,7 @@ public class CS_SpawnCrawlies : MonoBehaviour
     void SpawnObject()
     {
         //***新增效果***
-        if (UnityEngine.Random.Range(1, 500) == 10)
+        if (!IsInvoking("SpawnIt") && UnityEngine.Random.Range(1, 500) == 10)
         {
             GameObject go = (GameObject)Instantiate(effect, new Vector3(transform.position.x, transform.position.y + yOffset, transform.position.z - 5), Quaternion.identity);
             Invoke("SpawnIt", 1.5f);

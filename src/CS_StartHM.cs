@@ -224,7 +224,6 @@ public class CS_StartHM : MonoBehaviour
 
             if (c == ' ')
             {
-                Instantiate(blanks[28], new Vector3(xpos, ypos, 0), transform.rotation);
                 // gSpace ends as the number of spaces in the word; "trick or treat" gives 2.
                 gSpace++;
             }

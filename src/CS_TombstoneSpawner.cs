@@ -63,7 +63,7 @@ public class CS_TombstoneSpawner : MonoBehaviour
     void SpawnZombie()
     {
         //***新增效果***
-        if (Random.Range(1, 500) == 10)
+        if (!IsInvoking("SpawnIt") && Random.Range(1, 500) == 10)
         {
             GameObject go = (GameObject)Instantiate(effect, new Vector3(transform.position.x, transform.position.y - yOffset, transform.position.z - 5), Quaternion.identity);
             Invoke("SpawnIt", 1.5f);

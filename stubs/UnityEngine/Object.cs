@@ -159,6 +159,8 @@ namespace UnityEngine
 
         public void Invoke(string methodName, float time) => Engine.AddInvoke(this, methodName, time);
 
+        public bool IsInvoking(string methodName) => Engine.IsInvoking(this, methodName);
+
         public void StartCoroutine(string methodName)
         {
             if (Engine.Call(this, methodName, null) is IEnumerator routine) Engine.AddCoroutine(this, routine);

@@ -7,13 +7,13 @@ public class LevelSceneTests
 {
     /// <summary>The level as a new run of the program loads it: the game sets these shared
     /// statics and never clears them.</summary>
-    internal static Scene Load()
+    internal static Scene Load(int seed = 1)
     {
         globalCS.gGameState = 0;
         globalCS.gPause = 0;
         globalCS.ResetBar = 0;
         CS_PlayerScript.PlayerFacing = 1;
-        return Scene.Load("level", 1);
+        return Scene.Load("level", seed);
     }
 
     static GameObject Hero => Engine.Find("hero");
@@ -142,6 +142,13 @@ public class LevelSceneTests
         Assert.Equal(enemies, Count<CS_MummyScript>() + Count<CS_MouseScript>());
         s.Do("press Spawn");
         Assert.Equal(enemies + 1, Count<CS_MummyScript>() + Count<CS_MouseScript>());
+
+        // With seed 57 a second tombstone roll comes while the first spawn waits its 1.5 s; the batch
+        // still stops at MaxEnemy, 2.
+        s = Load(57);
+        s.Do("press StartButton");
+        s.Do("wait 6");
+        Assert.InRange(CS_StartLevel1.globalEnemyCount, 0, 2);
     }
 
     [Fact]
@@ -151,8 +158,8 @@ public class LevelSceneTests
         Scene s = Load();
         s.Do("press StartButton");
         Place(Engine.Find("mummy").transform.position.x);
-        s.Do("wait 0.1");
-        Assert.InRange(Health, 90, 97);
+        s.Do("wait 0.5");
+        Assert.Equal(97, Health);
 
         int h = Health;
         Place(-12.4f);
@@ -164,7 +171,7 @@ public class LevelSceneTests
         s.Do("wait 0.4");
         Assert.Equal(h - 11, Health);
         string screen = s.Do("wait 1.6");
-        Assert.True(Health < h - 11 && (h - 11 - Health) % 5 == 0);
+        Assert.Equal(h - 16, Health);
         Assert.Contains($"health bar fill {Health / 100f:0.00}", screen);
 
         s.Do("wait 0.5");

@@ -42,7 +42,16 @@ public class PuzzleSceneTests
         Assert.Contains("shown: TimeBlitzPanel", screen);
         Assert.Contains("ModeType: Time Blitz", screen);
 
-        s.Do("wait 1.5");
+        // The circle moves (speed + 1..5) units a second, here at most 5.05 * 0.02 a frame.
+        Transform circle = Engine.Find("Circle").transform;
+        for (int i = 0; i < 10; i++)
+        {
+            float x = circle.position.x;
+            s.Do("wait 0.02");
+            Assert.InRange(circle.position.x - x, 0.02f, 0.102f);
+        }
+
+        s.Do("wait 1.3");
         Assert.Equal(-4, CS_StartPuzzleScript.gPuzzleState);
         Assert.True(piece.velocity.y > 0);
 
