@@ -70,15 +70,12 @@ public class CS_SpawnCrawlies : MonoBehaviour
 
     void SpawnIt()
     {
-        Vector3 newPosition = new Vector3(0, 0, 0);
         // A random depth from 0.01 to 500 gives each spawned object its own z.
-        float random = Random.Range(0.01f, 500f);
-        float i234 = random; //i234is YENI Z - positionei
+        float newZ = Random.Range(0.01f, 500f);
 
-        newPosition.z = i234;
         AudioSource.PlayClipAtPoint(Snd[0], new Vector3(0, 0, -8));
 
-        GameObject newObject = (GameObject)Instantiate(spawnObject, new Vector3(transform.position.x, transform.position.y + Object_yOffset, i234), transform.rotation);
+        GameObject newObject = (GameObject)Instantiate(spawnObject, new Vector3(transform.position.x, transform.position.y + Object_yOffset, newZ), transform.rotation);
 
         // Both the local batch count and the shared global count must rise together, or the cap
         // checks in Update drift apart.

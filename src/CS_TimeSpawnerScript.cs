@@ -32,10 +32,7 @@ public class CS_TimeSpawnerScript : MonoBehaviour
         //***新增遊戲效果***
         Instantiate(SpawnEffect, new Vector3(transform.position.x, transform.position.y, transform.position.z), transform.rotation);
 
-        Vector3 newPosition = new Vector3(0, 0, 0);
-        float random = Random.Range(0.01f, 500f);
-        float i234 = random; //i234is YENI Z - positionei
-        newPosition.z = i234;
+        float newZ = Random.Range(0.01f, 500f);
 
         // The int overload excludes the upper bound, so only 1 to 4 come out and the final else
         // never runs.
@@ -43,22 +40,22 @@ public class CS_TimeSpawnerScript : MonoBehaviour
 
         if (enemyID == 1)
         {
-            Instantiate(EnemyPrefab1, new Vector3(transform.position.x, transform.position.y, i234), transform.rotation);
+            Instantiate(EnemyPrefab1, new Vector3(transform.position.x, transform.position.y, newZ), transform.rotation);
         }else if (enemyID == 2)
         {
-            Instantiate(EnemyPrefab2, new Vector3(transform.position.x, transform.position.y, i234), transform.rotation);
+            Instantiate(EnemyPrefab2, new Vector3(transform.position.x, transform.position.y, newZ), transform.rotation);
         }
         else if (enemyID == 3)
         {
-            Instantiate(EnemyPrefab3, new Vector3(transform.position.x, transform.position.y, i234), transform.rotation);
+            Instantiate(EnemyPrefab3, new Vector3(transform.position.x, transform.position.y, newZ), transform.rotation);
         }
         else if (enemyID == 4)
         {
-            Instantiate(EnemyPrefab4, new Vector3(transform.position.x, transform.position.y, i234), transform.rotation);
+            Instantiate(EnemyPrefab4, new Vector3(transform.position.x, transform.position.y, newZ), transform.rotation);
         }
         else
         {
-            Instantiate(EnemyPrefab4, new Vector3(transform.position.x, transform.position.y, i234), transform.rotation);
+            Instantiate(EnemyPrefab4, new Vector3(transform.position.x, transform.position.y, newZ), transform.rotation);
         }
 
 

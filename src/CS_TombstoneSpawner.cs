@@ -79,35 +79,30 @@ public class CS_TombstoneSpawner : MonoBehaviour
         }
         // END OF WEIRD SOUND CONDITION
 
-        Vector3 newPosition = new Vector3(0, 0, 0);
-        float random = Random.Range(0.01f, 500f);
-        float i234 = random; //i234 is YENI Z-position
-
-        newPosition.z = i234;
-
+        float newZ = Random.Range(0.01f, 500f);
 
         // Range excludes 5, so ids are 1 to 4 and the else branch is never taken.
         var id = Random.Range(1, 5);
 
         if (id == 1)
         {
-            GameObject newObject = (GameObject)Instantiate(mummy, new Vector3(transform.position.x, transform.position.y, i234), transform.rotation);
+            GameObject newObject = (GameObject)Instantiate(mummy, new Vector3(transform.position.x, transform.position.y, newZ), transform.rotation);
         }
         else if (id == 2)
         {
-            GameObject newObject = (GameObject)Instantiate(zombies, new Vector3(transform.position.x, transform.position.y, i234), transform.rotation);
+            GameObject newObject = (GameObject)Instantiate(zombies, new Vector3(transform.position.x, transform.position.y, newZ), transform.rotation);
         }
         else if (id == 3)
         {
-            GameObject newObject = (GameObject)Instantiate(zombiesAxe, new Vector3(transform.position.x, transform.position.y, i234), transform.rotation);
+            GameObject newObject = (GameObject)Instantiate(zombiesAxe, new Vector3(transform.position.x, transform.position.y, newZ), transform.rotation);
         }
         else if (id == 4)
         {
-            GameObject newObject = (GameObject)Instantiate(mummyT, new Vector3(transform.position.x, transform.position.y, i234), transform.rotation);
+            GameObject newObject = (GameObject)Instantiate(mummyT, new Vector3(transform.position.x, transform.position.y, newZ), transform.rotation);
         }
         else
         {
-            GameObject newObject = (GameObject)Instantiate(mummyT, new Vector3(transform.position.x, transform.position.y, i234), transform.rotation);
+            GameObject newObject = (GameObject)Instantiate(mummyT, new Vector3(transform.position.x, transform.position.y, newZ), transform.rotation);
         }
 
         // Local and global counts rise together so both cap checks see the new enemy.
