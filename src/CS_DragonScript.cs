@@ -92,11 +92,11 @@ public class CS_DragonScript : MonoBehaviour
         if (facingDirection == RIGHT)
         {
             // Fireball keeps the dragon's z so it renders on the dragon's depth plane.
-            GameObject clone1 = Instantiate(rightFireBall, new Vector3(fireSp.transform.position.x, fireSp.transform.position.y, this.transform.position.z), this.transform.rotation);
+            Instantiate(rightFireBall, new Vector3(fireSp.transform.position.x, fireSp.transform.position.y, this.transform.position.z), this.transform.rotation);
 
         }else if(facingDirection == LEFT)
         {
-            GameObject clone2 = Instantiate(leftFireBall, new Vector3(fireSp.transform.position.x, fireSp.transform.position.y, this.transform.position.z), this.transform.rotation);
+            Instantiate(leftFireBall, new Vector3(fireSp.transform.position.x, fireSp.transform.position.y, this.transform.position.z), this.transform.rotation);
 
         }
 

@@ -58,9 +58,9 @@ public class CS_PuzzleManager : MonoBehaviour
             
             magicSND.Play();
             // Spawned at the spawn point's x and y but at this object's z.
-            GameObject magicGO = Instantiate(magicEFX,
-                                        new Vector3(magicSP.transform.position.x, magicSP.transform.position.y, transform.position.z),
-                                        transform.rotation) as GameObject;
+            Instantiate(magicEFX,
+                        new Vector3(magicSP.transform.position.x, magicSP.transform.position.y, transform.position.z),
+                        transform.rotation);
 
             pMagicCondition = 1;
 
@@ -104,7 +104,7 @@ public class CS_PuzzleManager : MonoBehaviour
                 // and timing; the panel follows after 4 s, once the 2.5 s effect is gone.
                 GameObject clockGO = Instantiate(clockEFX,
                                             new Vector3(clockSP.transform.position.x, clockSP.transform.position.y, transform.position.z),
-                                            transform.rotation) as GameObject;
+                                            transform.rotation);
                 alarmSND.Play();
                 CS_StartPuzzleScript.gPuzzleState = 11;
                 CS_StartPuzzleScript.gMode2Complete = false;

@@ -62,7 +62,7 @@ public class CS_SpawnCrawlies : MonoBehaviour
         //***新增效果***
         if (!IsInvoking("SpawnIt") && UnityEngine.Random.Range(1, 500) == 10)
         {
-            GameObject go = (GameObject)Instantiate(effect, new Vector3(transform.position.x, transform.position.y + yOffset, transform.position.z - 5), Quaternion.identity);
+            Instantiate(effect, new Vector3(transform.position.x, transform.position.y + yOffset, transform.position.z - 5), Quaternion.identity);
             Invoke("SpawnIt", 1.5f);
         }
     }
@@ -75,7 +75,7 @@ public class CS_SpawnCrawlies : MonoBehaviour
 
         AudioSource.PlayClipAtPoint(Snd[0], new Vector3(0, 0, -8));
 
-        GameObject newObject = (GameObject)Instantiate(spawnObject, new Vector3(transform.position.x, transform.position.y + Object_yOffset, newZ), transform.rotation);
+        Instantiate(spawnObject, new Vector3(transform.position.x, transform.position.y + Object_yOffset, newZ), transform.rotation);
 
         // Both the local batch count and the shared global count must rise together, or the cap
         // checks in Update drift apart.

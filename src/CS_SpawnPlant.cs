@@ -15,7 +15,7 @@ public class CS_SpawnPlant : MonoBehaviour
 
     void spawnPlant()
     {
-        GameObject go = (GameObject)Instantiate(plant, new Vector3(transform.position.x, transform.position.y + yoffset, transform.position.z), transform.rotation);
+        Instantiate(plant, new Vector3(transform.position.x, transform.position.y + yoffset, transform.position.z), transform.rotation);
         Destroy(gameObject, 0.2f);
     }
 }

@@ -25,6 +25,6 @@ public class CS_SplashMaker : MonoBehaviour
     public void createSplash()
     {
         splashSND.Play();
-        GameObject go = (GameObject)Instantiate(splashEFX, new Vector3(sp.transform.position.x, sp.transform.position.y, transform.position.z), transform.rotation);
+        Instantiate(splashEFX, new Vector3(sp.transform.position.x, sp.transform.position.y, transform.position.z), transform.rotation);
     }
 }

@@ -65,7 +65,7 @@ public class CS_TombstoneSpawner : MonoBehaviour
         //***新增效果***
         if (!IsInvoking("SpawnIt") && Random.Range(1, 500) == 10)
         {
-            GameObject go = (GameObject)Instantiate(effect, new Vector3(transform.position.x, transform.position.y - yOffset, transform.position.z - 5), Quaternion.identity);
+            Instantiate(effect, new Vector3(transform.position.x, transform.position.y - yOffset, transform.position.z - 5), Quaternion.identity);
             Invoke("SpawnIt", 1.5f);
         }
     }
@@ -86,23 +86,23 @@ public class CS_TombstoneSpawner : MonoBehaviour
 
         if (id == 1)
         {
-            GameObject newObject = (GameObject)Instantiate(mummy, new Vector3(transform.position.x, transform.position.y, newZ), transform.rotation);
+            Instantiate(mummy, new Vector3(transform.position.x, transform.position.y, newZ), transform.rotation);
         }
         else if (id == 2)
         {
-            GameObject newObject = (GameObject)Instantiate(zombies, new Vector3(transform.position.x, transform.position.y, newZ), transform.rotation);
+            Instantiate(zombies, new Vector3(transform.position.x, transform.position.y, newZ), transform.rotation);
         }
         else if (id == 3)
         {
-            GameObject newObject = (GameObject)Instantiate(zombiesAxe, new Vector3(transform.position.x, transform.position.y, newZ), transform.rotation);
+            Instantiate(zombiesAxe, new Vector3(transform.position.x, transform.position.y, newZ), transform.rotation);
         }
         else if (id == 4)
         {
-            GameObject newObject = (GameObject)Instantiate(mummyT, new Vector3(transform.position.x, transform.position.y, newZ), transform.rotation);
+            Instantiate(mummyT, new Vector3(transform.position.x, transform.position.y, newZ), transform.rotation);
         }
         else
         {
-            GameObject newObject = (GameObject)Instantiate(mummyT, new Vector3(transform.position.x, transform.position.y, newZ), transform.rotation);
+            Instantiate(mummyT, new Vector3(transform.position.x, transform.position.y, newZ), transform.rotation);
         }
 
         // Local and global counts rise together so both cap checks see the new enemy.
