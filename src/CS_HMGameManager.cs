@@ -44,14 +44,14 @@ public class CS_HMGameManager : MonoBehaviour
         }
 
         // Reached from delayForSec after 2.5 seconds. It resets the per-word counters, sets state
-        // 2 so the letter keys re-enable, and gives the timer 120 seconds again.
+        // 2 so the letter keys re-enable, and gives the timer its full hmMaxSec again.
         if (pCondition == 1) // reset values for new word.
         {
             CS_StartHM.gHangmanState = 2;
             CS_StartHM.gLid = -5;
             CS_StartHM.gMiss = 0;
             CS_StartHM.gHit = 0;
-           CS_StartHM.hmCurrentSec = 120; // reset timer
+           CS_StartHM.hmCurrentSec = CS_StartHM.hmMaxSec; // reset timer
             pCondition = 2;
 
         }
@@ -191,8 +191,8 @@ public class CS_HMGameManager : MonoBehaviour
     private void trackWordCount()
     {
         CS_StartHM.gTotalWordGuess++; // track total word.
-        // gSequence stops at 20; the chest only needs it to pass 19.
-        if (CS_StartHM.gSequence < 20) { CS_StartHM.gSequence++; } // track progression
+        // gSequence stops at gSequenceMax (20); the chest only needs it to pass 19.
+        if (CS_StartHM.gSequence < CS_StartHM.gSequenceMax) { CS_StartHM.gSequence++; } // track progression
     }
 
     private void delayForSec() { 

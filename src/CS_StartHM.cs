@@ -31,8 +31,8 @@ public class CS_StartHM : MonoBehaviour
     [SerializeField] GameObject[] blanks;
 
     /// <summary>
-    /// Full round length. The time bar divides by it, so it must be non-zero and match the 120
-    /// hard-coded in CS_TimeCounterScript.
+    /// Full round length. The time bar divides by it, so it must be non-zero; CS_TimeCounterScript
+    /// counts down from it.
     /// </summary>
     public static float hmMaxSec;
     public static float hmCurrentSec;

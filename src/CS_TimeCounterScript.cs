@@ -27,7 +27,7 @@ public class CS_TimeCounterScript : MonoBehaviour
             Outputsec = (int)seconds;
 
             // Example: 30.7 s elapsed truncates to 30, leaving 90.
-            CS_StartHM.hmCurrentSec = 120 - Outputsec;
+            CS_StartHM.hmCurrentSec = CS_StartHM.hmMaxSec - Outputsec;
         }
        
 

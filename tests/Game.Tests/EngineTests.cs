@@ -9,7 +9,7 @@ public class EngineTests
         Engine.Reset();
         new GameObject("timer").AddComponent<CS_TimeCounterScript>();
         CS_StartHM.gHangmanState = 0;
-        CS_StartHM.hmCurrentSec = 120;
+        CS_StartHM.hmMaxSec = 120;
 
         Engine.Run(3.1f);
         Assert.Equal(117, CS_StartHM.hmCurrentSec);
