@@ -43,7 +43,7 @@ public class CS_MummyScript : MonoBehaviour
     public Transform fightSP;
     private float fightOffset;
 
-    private int pCondititon;
+    private int pCondition;
     private GameObject fightClone;
 
     private AudioSource audioZombieHit;
@@ -68,7 +68,7 @@ public class CS_MummyScript : MonoBehaviour
         facingDirection = RIGHT;
         rb2d = GetComponent<Rigidbody2D>();
         animator = GetComponent<Animator>();
-        pCondititon = 0;
+        pCondition = 0;
         // Each mummy gets a small random speed bonus so a group of them drifts out of step, e.g. 5
         // + 0.3 = 5.3.
         movespeedVariation = Random.Range(0.01f, 0.5f);
@@ -271,13 +271,13 @@ public class CS_MummyScript : MonoBehaviour
                 Instantiate(puffEffect, new Vector3(pefxSp.transform.position.x, pefxSp.transform.position.y, transform.position.z), transform.rotation);
                 // Guards the reward so a second tomato landing during the 0.5 s destroy delay
                 // cannot score or decrement the enemy count twice.
-                if (pCondititon == 0)
+                if (pCondition == 0)
                 {
                     audioFlower.Play();
                     Instantiate(flower, new Vector3(pefxSp.transform.position.x, pefxSp.transform.position.y+0.25f, transform.position.z), transform.rotation);
                     CS_StartLevel1.gPlayerScore += 5;
                     CS_StartLevel1.globalEnemyCount--;
-                    pCondititon = 1;
+                    pCondition = 1;
                 }
                 
                 Destroy(gameObject, 0.5f);
