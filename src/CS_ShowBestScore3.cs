@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// Shows the stored best score for level 3, zero-padded to three digits below 1000, e.g. 7 becomes
+/// Shows the third stored best score, zero-padded to three digits below 1000, e.g. 7 becomes
 /// "007" and 42 becomes "042".
 /// </summary>
 public class CS_ShowBestScore3 : MonoBehaviour

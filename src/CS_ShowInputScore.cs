@@ -15,7 +15,6 @@ public class CS_ShowInputScore : MonoBehaviour
     {
         totalScoretext = GetComponent<Text>();
         formatScore = null;
-        formatScore = null;
     }
 
     void Update()

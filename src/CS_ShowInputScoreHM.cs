@@ -14,7 +14,6 @@ public class CS_ShowInputScoreHM : MonoBehaviour
     {
         totalScoretext = GetComponent<Text>();
         formatScore = "";
-        formatScore = "";
 
     }
 
